@@ -19,8 +19,8 @@ namespace GTPSLauncher
         {
             List<string> lines = ReadAllLinesSafe(HostsPath);
             // Any non-comment line containing a domain is removed, including entries that this
-            // launcher did not add.
-            lines = lines.Where(l => !ContainsAnyDomain(l)).ToList();
+            // launcher did not add, and so is the old marker comment.
+            lines = lines.Where(l => !ContainsAnyDomain(l) && !l.Contains("# GTPS Launcher entries")).ToList();
 
             lines.Add("");
             lines.Add("# GTPS Launcher entries");
