@@ -18,8 +18,10 @@ namespace GTPSLauncher
         public static void UpsertGrowtopiaHosts(string ip)
         {
             List<string> lines = ReadAllLinesSafe(HostsPath);
+            int marker = lines.IndexOf("# GTPS Launcher entries");
+            if (marker > 0 && string.IsNullOrWhiteSpace(lines[marker - 1])) lines.RemoveAt(marker - 1);
             // Any non-comment line containing a domain is removed, including entries that this
-            // launcher did not add, and so is the old marker comment.
+            // launcher did not add, and so are the old marker comment and the blank line before it.
             lines = lines.Where(l => !ContainsAnyDomain(l) && !l.Contains("# GTPS Launcher entries")).ToList();
 
             lines.Add("");
@@ -38,8 +40,10 @@ namespace GTPSLauncher
         public static void RemoveGrowtopiaHosts()
         {
             List<string> lines = ReadAllLinesSafe(HostsPath);
-            // The marker comment is also removed here, although the check for domains ignores
-            // comment lines.
+            int marker = lines.IndexOf("# GTPS Launcher entries");
+            if (marker > 0 && string.IsNullOrWhiteSpace(lines[marker - 1])) lines.RemoveAt(marker - 1);
+            // The marker comment and the blank line before it are also removed here, although the
+            // check for domains ignores comment lines.
             lines = lines.Where(l => !ContainsAnyDomain(l) && !l.Contains("# GTPS Launcher entries")).ToList();
             WriteAllLinesSafe(HostsPath, lines);
         }

@@ -52,8 +52,10 @@ namespace GTPSLauncher.Tests
             string[] others = WriteHosts();
 
             HostsManager.UpsertGrowtopiaHosts("10.1.1.1");
+            string first = File.ReadAllText(HostsPath);
             HostsManager.UpsertGrowtopiaHosts("10.2.2.2");
 
+            Assert.Equal(first.Replace("10.1.1.1", "10.2.2.2"), File.ReadAllText(HostsPath));
             string[] lines = File.ReadAllLines(HostsPath);
             Assert.Single(lines, Marker);
             int marker = Array.IndexOf(lines, Marker);
@@ -71,7 +73,7 @@ namespace GTPSLauncher.Tests
 
             HostsManager.RemoveGrowtopiaHosts();
 
-            Assert.Equal(others, File.ReadAllLines(HostsPath).Where(l => l != ""));
+            Assert.Equal(others, File.ReadAllLines(HostsPath));
             Assert.False(HostsManager.HasGrowtopiaHosts());
         }
     }
