@@ -89,10 +89,9 @@ namespace FreeLauncher
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                var withEventsField_LinkLabel1 = _LinkLabel1;
-                if (withEventsField_LinkLabel1 != null)
+                if (_LinkLabel1 != null)
                 {
-                    withEventsField_LinkLabel1.LinkClicked -= LinkLabel1_LinkClicked;
+                    _LinkLabel1.LinkClicked -= LinkLabel1_LinkClicked;
                 }
 
                 _LinkLabel1 = value;

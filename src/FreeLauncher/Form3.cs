@@ -110,10 +110,9 @@ namespace FreeLauncher
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                var withEventsField_Button1 = _Button1;
-                if (withEventsField_Button1 != null)
+                if (_Button1 != null)
                 {
-                    withEventsField_Button1.Click -= Button1_Click;
+                    _Button1.Click -= Button1_Click;
                 }
 
                 _Button1 = value;
