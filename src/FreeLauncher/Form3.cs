@@ -47,7 +47,7 @@ namespace FreeLauncher
             // Label1
             // 
             Label1.AutoSize = true;
-            Label1.Font = new Font("Microsoft Sans Serif", 12.0f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(204));
+            Label1.Font = new Font("Microsoft Sans Serif", 12.0f, FontStyle.Regular, GraphicsUnit.Point, 204);
             Label1.Location = new Point(81, 24);
             Label1.Name = "Label1";
             Label1.Size = new Size(63, 20);
